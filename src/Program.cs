@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+namespace DQ36BigFontEditor
+{
+    static class Program
+    {
+        /// <summary>
+        /// アプリケーションのメイン エントリ ポイントです。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new DQ36BigFontEditForm());
+        }
+    }
+}
