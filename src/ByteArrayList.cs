@@ -159,10 +159,12 @@ namespace PluginBase
 
         public void Set1ByteSByte(int pos, sbyte value)   
         {   
+            this.SetValue(pos, 1, (int)value);
         }
 
         public void Set1ByteSByte(int pos, int value)   
         {
+            this.SetValue(pos, 1, value);
         }
 
         /// <summary>
@@ -292,7 +294,7 @@ namespace PluginBase
         /// <returns></returns>
         public byte[] GetBytes(int start, int len)
         {
-            byte[] ax = new byte[this.Count];
+            byte[] ax = new byte[len];
             for (int i = 0; i < len; i++)
             {
                 ax[i] = this[start + i];

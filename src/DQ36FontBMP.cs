@@ -27,6 +27,7 @@ namespace DQ36BigFontEditor
         /// <param name="height"></param>
         public void CreateFont(ByteArrayList ar, int width, int height,int count)
         {
+            pixs = PixelFormat.Format1bppIndexed;
             int yline = count / 16 + ((count % 16) == 0?0:1);
             if (count > 16)
             {
