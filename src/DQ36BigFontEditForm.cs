@@ -149,13 +149,14 @@ namespace DQ36BigFontEditor
         {
             if (fonts.Count > 0)
             {
+                ByteArrayList ar = FontToBytes();
                 if (checkBox3DS.Checked)
                 {
-                    fontbmp.CreateFont2(FontToBytes(), FontSize.Width, FontSize.Height, fonts.Count);
+                    fontbmp.CreateFont2(ar, FontSize.Width, FontSize.Height, fonts.Count);
                 }
                 else
                 {
-                    fontbmp.CreateFont(FontToBytes(), FontSize.Width, FontSize.Height, fonts.Count);
+                    fontbmp.CreateFont(ar, FontSize.Width, FontSize.Height, fonts.Count);
                 }
                 // Monoは24bitの画像をそのまま表示できないため、複製して表示します
                 pictureBoxFont.Image = new Bitmap(fontbmp.GetBitmap());
