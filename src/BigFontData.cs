@@ -15,6 +15,7 @@ namespace DQ36BigFontEditor
 
         public BigFontData()
         {
+            sz = new Size(MaxWidth, MaxHeight);
             for (int i = 0; i < MaxHeight; i++)
             {
                 All.Add(new OneLineBigFontData());

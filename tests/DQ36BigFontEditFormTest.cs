@@ -279,6 +279,12 @@ namespace DQ36BigFontEditor.Tests
             Assert.AreEqual(new Size(16 * (W + 2), 2 * (H - 1)), Get<PictureBox>("pictureBoxFont").Image.Size);
             CollectionAssert.AreEqual(now, Pixels(form.fontbmp.GetBitmap(), W + 2, H - 1, W + 2, H - 1, 1));
             Assert.AreEqual(new Size(16 * (W + 2), 16 * (H - 1)), Get<PictureBox>("pictureBoxEdit").Image.Size);
+
+            // 引数なしで作った文字は最大の大きさで描け、大きさを変えると行の数もそろう
+            BigFontData blank = new BigFontData();
+            Assert.AreEqual(new Size(BigFontData.MaxWidth, BigFontData.MaxHeight), blank.GetFontImage(1, false).Size);
+            blank.ChangeSize(new Size(W, H));
+            Assert.IsFalse(blank.SetPixcel(0, H, true));
         }
 
         [Test]
