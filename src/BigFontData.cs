@@ -178,7 +178,7 @@ namespace DQ36BigFontEditor
             }
         }
 
-        public void ShitBottom()
+        public void ShiftBottom()
         {
             OneLineBigFontData wk = All[All.Count - 1];
             All.RemoveAt(All.Count - 1);

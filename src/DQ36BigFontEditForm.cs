@@ -266,7 +266,7 @@ namespace DQ36BigFontEditor
 
         private void toolStripButtonDown_Click(object sender, EventArgs e)
         {
-            EditFont(f => f.ShitBottom());
+            EditFont(f => f.ShiftBottom());
         }
 
         private void toolStripButtonLeft_Click(object sender, EventArgs e)
