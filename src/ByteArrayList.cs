@@ -16,7 +16,7 @@ namespace PluginBase
         { 
             for (int i = 0; i < count; i++) 
             {
-                this.Add((byte)0);
+                this.Add(0);
             } 
         } 
 
@@ -94,8 +94,7 @@ namespace PluginBase
             {
                 throw new OverflowException();
             }
-            int wk = 0;
-            wk = this.Get3Byte(bytepos);
+            int wk = this.Get3Byte(bytepos);
             wk = wk >> bitpos;
             wk = wk & ((int)Math.Pow(2, bitsize) - 1);
             return wk;
@@ -115,13 +114,12 @@ namespace PluginBase
             {
                 throw new OverflowException();
             }
-            if (((int)Math.Pow(2.0, (double)bitsize) - 1) < val)
+            if (((int)Math.Pow(2.0, bitsize) - 1) < val)
             {
                 throw new OverflowException();
             }
-            int bef =0, aft =0;
-            bef = this.Get3Byte(bytepos);
-            aft = (int)val;
+            int bef = this.Get3Byte(bytepos);
+            int aft = (int)val;
             aft = aft << bitpos;
             bef = bef - (bef & (((int)Math.Pow(2, bitsize) - 1) << bitpos));
             bef = bef + aft;
@@ -149,7 +147,7 @@ namespace PluginBase
         /// <param name="value">値（1Byte）</param>   
         public void Set1Byte(int pos, byte value)   
         {
-            this.SetValue(pos, 1, (int)value);   
+            this.SetValue(pos, 1, value);   
         }
 
         public void Set1Byte(int pos, int value)
@@ -159,7 +157,7 @@ namespace PluginBase
 
         public void Set1ByteSByte(int pos, sbyte value)   
         {   
-            this.SetValue(pos, 1, (int)value);
+            this.SetValue(pos, 1, value);
         }
 
         public void Set1ByteSByte(int pos, int value)   
@@ -207,7 +205,7 @@ namespace PluginBase
         /// <returns>値（3Byte）</returns>
         public int Get3Byte(int pos)
         {
-            return (int)(this.GetValue(pos, 3));
+            return this.GetValue(pos, 3);
         }
 
         /// <summary>
@@ -333,8 +331,7 @@ namespace PluginBase
 
         public int IndexOf(int start, ByteArrayList ar)
         {
-            int iCount = 0;
-            iCount = this.IndexOf(ar.Get1Byte(0), start);
+            int iCount = this.IndexOf(ar.Get1Byte(0), start);
             while (iCount != -1)
             {
                 if (CheckMatch(iCount, ar))

@@ -31,7 +31,7 @@ namespace DQ36BigFontEditor
             int yline = count / 16 + ((count % 16) == 0?0:1);
             if (count > 16)
             {
-                bm = new Bitmap((int)(width * 16), (int)(height * yline), pixs);
+                bm = new Bitmap(width * 16, height * yline, pixs);
             }
             else
             {
@@ -53,7 +53,7 @@ namespace DQ36BigFontEditor
             int yline = count / 16 + ((count % 16) == 0 ? 0 : 1);
             if (count > 16)
             {
-                bm = new Bitmap((int)(width * 16), (int)(height * yline), pixs);
+                bm = new Bitmap(width * 16, height * yline, pixs);
             }
             else
             {
